@@ -1,0 +1,62 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class mainmenu_btns : MonoBehaviour {
+    public string buttonName;
+    public Texture2D normalTexture;
+    public Texture2D rollOverTexture;
+    public GUITexture gui_texture;
+    public AudioClip beep;
+    [NonSerialized]
+    public static bool is_sound_on = true;
+    [NonSerialized]
+    public static bool is_music_on = true;
+    public virtual void OnMouseEnter() {
+        this.gui_texture.texture = (Texture)this.rollOverTexture;
+    }
+    public virtual void OnMouseExit() {
+        this.gui_texture.texture = (Texture)this.normalTexture;
+    }
+    public virtual void OnMouseUp() {
+        if (this.buttonName == "play") {
+            UnityEngine.Application.LoadLevel("select_scene");
+        }
+        if (this.buttonName == "moregames") {
+            UnityEngine.Application.OpenURL("https://play.google.com/store/search?q=examplestudio&c=apps");
+        }
+        if (this.buttonName == "gift") {
+            UnityEngine.Application.OpenURL("http://ad.leadboltads.net/show_app_wall?section_id=YOUR_SECTION_ID");
+        }
+    }
+    public virtual void Update() {
+        if (Input.touchCount > 0) {
+            {
+                Touch[] tempArray = Input.touches;
+                int tempInt = 0;
+                for ( ; tempInt < tempArray.Length; tempInt++) {
+                    Touch touch = tempArray[tempInt];
+                    if (touch.phase == TouchPhase.Began) {
+                        if (this.gui_texture.HitTest(touch.position)) {
+                            this.gui_texture.texture = (Texture)this.rollOverTexture;
+                        }
+                    }
+                    if (touch.phase == TouchPhase.Canceled) {
+                        if (this.gui_texture.HitTest(touch.position)) {
+                            this.gui_texture.texture = (Texture)this.normalTexture;
+                        }
+                    }
+                    if (touch.phase == TouchPhase.Ended) {
+                        if (this.gui_texture.HitTest(touch.position)) {
+                            this.gui_texture.texture = (Texture)this.normalTexture;
+                        }
+                    }
+                }
+            }
+        }
+        if (Application.platform == RuntimePlatform.Android) {
+            if (Input.GetKey(KeyCode.Escape)) {
+                UnityEngine.Application.Quit();
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class onTriggerEnter_stone : MonoBehaviour {
+    public virtual void OnCollisionEnter(Collision col) {
+    }
+}
