@@ -19,7 +19,7 @@ public class mainmenu_btns : MonoBehaviour {
     }
     public virtual void OnMouseUp() {
         if (this.buttonName == "play") {
-            UnityEngine.Application.LoadLevel("select_scene");
+            UnityEngine.Application.LoadLevel("select scene");
         }
         if (this.buttonName == "moregames") {
             UnityEngine.Application.OpenURL("https://play.google.com/store/search?q=examplestudio&c=apps");

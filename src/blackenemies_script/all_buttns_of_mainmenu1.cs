@@ -31,8 +31,8 @@ public void OnMouseUp()
 			selected_scene_index=current_scene_index;	
 			
 			Debug.Log("unlock_scene = "+unlock_scene);
-	             if(selected_scene_index<=unlock_scene)
-	             Application.LoadLevel("level1");
+	             if(PlayerPrefs.GetInt("unlockscene"+(selected_scene_index+1))==1)
+	             Application.LoadLevel("s"+(selected_scene_index+1)+"_level1");
 	
 }
 	

@@ -52,7 +52,7 @@ public class MusicButton : MonoBehaviour {
 		
 		if(buttonName == "play")
 		{
-			Application.LoadLevel("select_scene");
+			Application.LoadLevel("select scene");
 		}
 		if(buttonName == "gift")
 		{
