@@ -396,9 +396,9 @@ namespace UnityEngine
             return part;
         }
 
-        public static void Frame(float seconds = 0.02f)
+        public static void Frame()
         {
-            Time.deltaTime = seconds * Time.timeScale;
+            Time.deltaTime = 0.02f * Time.timeScale;
             time += Time.deltaTime;
             var scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
             foreach (var script in scripts.Where(s => !s.awoken)) { script.awoken = true; Call(script, "Awake"); }

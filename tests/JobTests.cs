@@ -175,6 +175,7 @@ public class JobTests
         Assert.Equal((1, "4 balls left", "ball"), (Shooter.total_throw_ball, Game.Texture("balls"), Game.Texture("ball(Clone)")));
         Assert.Contains("sound: swipe medium slow", output);
         Assert.Equal(30, Game.Find("hand_help(Clone)").transform.position.x);
+        Assert.True(Game.Find("new_ball").transform.position.x > 4);
         Game.Do("wait 1.1");
         Assert.True(Game.Find("new_ball").transform.position.x <= 0);
 
@@ -232,7 +233,7 @@ public class JobTests
         Assert.NotEqual(0, Game.Find("extra_can").rigidbody.force.x);
         Assert.NotEqual(0, Game.Find("ball(Clone)").rigidbody.force.x);
         Assert.Equal(new Vector3(20, 40, 5), Game.Find("explosion(Clone)").transform.position);
-        Game.Do("wait 1");
+        Game.Do("wait 1.1");
         Assert.DoesNotContain(Engine.objects, o => o.name == "explosion(Clone)");
 
         Shooter.total_throw_ball = 3;
