@@ -405,10 +405,7 @@ namespace UnityEngine
             foreach (var script in scripts.Where(s => !s.started)) { script.started = true; Call(script, "Start"); }
             foreach (var script in scripts) Call(script, "FixedUpdate");
             foreach (var (a, b) in collisions.ToList())
-            {
                 foreach (var script in a.components.ToList()) Call(script, "OnCollisionEnter", new Collision { gameObject = b });
-                foreach (var script in b.components.ToList()) Call(script, "OnCollisionEnter", new Collision { gameObject = a });
-            }
             collisions.Clear();
             Mouse();
             foreach (var script in scripts) Call(script, "Update");
@@ -457,7 +454,11 @@ namespace UnityEngine
         }
 
         // A and B collide: their scripts get OnCollisionEnter with the other in the next frame, after FixedUpdate.
-        public static void Collide(GameObject a, GameObject b) => collisions.Add((a, b));
+        public static void Collide(GameObject a, GameObject b)
+        {
+            collisions.Add((a, b));
+            collisions.Add((b, a));
+        }
 
         internal static void Call(Component target, string method, params object[] args)
         {
