@@ -117,6 +117,10 @@ public static class Program
             var gui = o.GetComponent<GUITexture>();
             if (gui != null) Console.WriteLine("  " + o.name + " on screen: " + (gui.enabled ? gui.texture?.name : "hidden"));
             if (o.GetComponent<GUIText>() != null) Console.WriteLine("  " + o.name + " text: " + o.GetComponent<GUIText>().text);
+            if (o.light != null) Console.WriteLine("  " + o.name + " light: " + o.light.intensity);
+            var body = o.rigidbody;
+            if (body != null && (body.velocity.ToString() != "(0, 0, 0)" || body.force.ToString() != "(0, 0, 0)"))
+                Console.WriteLine("  " + o.name + " velocity " + body.velocity + ", force " + body.force);
         }
         Console.WriteLine("  PlayerPrefs: " + string.Join(", ", PlayerPrefs.store.OrderBy(p => p.Key).Select(p => p.Key + "=" + p.Value)));
     }
@@ -172,8 +176,8 @@ public static class Program
     {
         Camera();
         var beep = Sound("beep");
-        var menu = Object("menu", 5.985736f, 24.55884f, 19.1217f);
-        var ad = Object("unity ad", 0, 0);
+        var menu = Model("menu", "menu", 5.985736f, 24.55884f, 19.1217f).gameObject;
+        var ad = Model("unity ad", "unity ad", 0, 0).gameObject;
         ad.SetActive(false);
         var buttons = menu.AddComponent<all_buttns_of_mainmenu>();
         buttons.play = Gui("play", "play", 0, 0);
@@ -302,7 +306,7 @@ public static class Program
     {
         var sceneName = "s" + sceneNo + "_level1";
         Camera();
-        var ad = Object("unity ad", 0, 0);
+        var ad = Model("unity ad", "unity ad", 0, 0).gameObject;
         ad.SetActive(false);
 
         var ball = Engine.Prefab(Model("ball", "ball", 0, 0)).gameObject;

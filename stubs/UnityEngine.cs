@@ -387,6 +387,16 @@ namespace UnityEngine
             hovered = pressed = null;
             Console.WriteLine("level loaded: " + name);
             scenes[name]();
+            Begin();
+        }
+
+        // The active scripts, after Awake and then Start for those that have not had them yet.
+        static List<MonoBehaviour> Begin()
+        {
+            var scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            foreach (var script in scripts.Where(s => !s.awoken)) { script.awoken = true; Call(script, "Awake"); }
+            foreach (var script in scripts.Where(s => !s.started)) { script.started = true; Call(script, "Start"); }
+            return scripts;
         }
 
         // A prefab: kept out of the scene, to be copied by Instantiate.
@@ -400,9 +410,7 @@ namespace UnityEngine
         {
             Time.deltaTime = 0.02f * Time.timeScale;
             time += Time.deltaTime;
-            var scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
-            foreach (var script in scripts.Where(s => !s.awoken)) { script.awoken = true; Call(script, "Awake"); }
-            foreach (var script in scripts.Where(s => !s.started)) { script.started = true; Call(script, "Start"); }
+            var scripts = Begin();
             foreach (var script in scripts) Call(script, "FixedUpdate");
             foreach (var (a, b) in collisions.ToList())
                 foreach (var script in a.components.ToList()) Call(script, "OnCollisionEnter", new Collision { gameObject = b });

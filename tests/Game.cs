@@ -14,8 +14,9 @@ static class Game
         .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
         .Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToArray();
 
-    // Loads a scene as at a first start: the scripts' static fields back to their initial values, PlayerPrefs as given.
-    public static void Start(string scene, params (string key, int value)[] prefs)
+    // Loads a scene as at a first start: the scripts' static fields back to their initial values, PlayerPrefs as given;
+    // returns what the load printed.
+    public static string Start(string scene, params (string key, int value)[] prefs)
     {
         foreach (var (field, value) in initial) field.SetValue(null, value);
         PlayerPrefs.store.Clear();
@@ -23,7 +24,10 @@ static class Game
         Time.timeScale = 1;
         Engine.quit = false;
         Program.Scenes();
+        var output = new StringWriter();
+        Console.SetOut(output);
         Engine.Load(scene);
+        return output.ToString();
     }
 
     // Runs the example's commands; returns what they printed.

@@ -17,6 +17,8 @@ public class JobTests
         Assert.Equal(1, Shooter.total_throw_ball);
         Assert.Equal(1, score.scores);
         Assert.Contains("  can2 at (0, -20, 5): can2", output);
+        Assert.Contains("  ball(Clone) velocity (0, 25, 0), force (0, 7000, 4130)", output);
+        Assert.DoesNotContain("  yes at", output);
         var errors = Game.Do("press nothing", "jump", "wait 0.02").Split('\n').Where(l => l.StartsWith("error")).ToArray();
         Assert.Equal(new[] { "error: no object named nothing", "error: unknown command: jump" }, errors);
     }
@@ -323,8 +325,7 @@ public class JobTests
     [Fact]
     public void J14_pause()
     {
-        Game.Start("s1_level1", ("sound", 1), ("music", 1));
-        Assert.Contains("sound: music", Game.Do("wait 0.02"));
+        Assert.Contains("sound: music", Game.Start("s1_level1", ("sound", 1), ("music", 1)));
         Game.Do("press back", "release back");
         Assert.Equal((true, true, true), (Game.Find("yes").activeSelf, Game.Find("no").activeSelf, Game.Find("unity ad").activeSelf));
         Game.Do("press no", "release no", "wait 0.02");
