@@ -119,7 +119,7 @@ public static class Program
             if (o.GetComponent<GUIText>() != null) Console.WriteLine("  " + o.name + " text: " + o.GetComponent<GUIText>().text);
             if (o.light != null) Console.WriteLine("  " + o.name + " light: " + o.light.intensity);
             var body = o.rigidbody;
-            if (body != null && (body.velocity.ToString() != "(0, 0, 0)" || body.force.ToString() != "(0, 0, 0)"))
+            if (body != null && (!body.velocity.Equals(new Vector3()) || !body.force.Equals(new Vector3())))
                 Console.WriteLine("  " + o.name + " velocity " + body.velocity + ", force " + body.force);
         }
         Console.WriteLine("  PlayerPrefs: " + string.Join(", ", PlayerPrefs.store.OrderBy(p => p.Key).Select(p => p.Key + "=" + p.Value)));
