@@ -63,9 +63,9 @@ public static class Program
             }
             else if (command == "key" && Enum.TryParse<KeyCode>(name, out var key))
             {
-                Input.key = key;
+                Input.key = Input.keyDown = key;
                 Engine.Frame();
-                Input.key = null;
+                Input.key = Input.keyDown = null;
                 Input.keyUp = key;
                 Engine.Frame();
                 Input.keyUp = null;

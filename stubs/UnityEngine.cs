@@ -302,15 +302,17 @@ namespace UnityEngine
         public static Vector3 mousePosition;
         public static Touch[] touches = new Touch[0];
         public static int touchCount => touches.Length;
-        // the stand-in's own: what the example holds or releases in this frame
+        // the stand-in's own: what the example presses, holds or releases in this frame
         public static bool buttonDown, buttonUp;
-        public static KeyCode? key, keyUp;
+        public static KeyCode? key, keyDown, keyUp;
 
         public static bool GetButtonDown(string buttonName) => buttonDown;
 
         public static bool GetButtonUp(string buttonName) => buttonUp;
 
         public static bool GetKey(KeyCode key) => Input.key == key;
+
+        public static bool GetKeyDown(KeyCode key) => keyDown == key;
 
         public static bool GetKeyUp(KeyCode key) => keyUp == key;
     }

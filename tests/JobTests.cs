@@ -38,6 +38,13 @@ public class JobTests
 
         Game.Do("press music_button", "release music_button");
         Assert.Equal((0, "music off"), (PlayerPrefs.GetInt("music"), Game.Texture("music_button")));
+        // On a phone a lifted finger also raises OnMouseUp: the music still switches once.
+        Input.touches = new[] { new Touch { phase = TouchPhase.Ended, position = new Vector2(50, 125) } };
+        Game.Find("music_button").SendMessage("OnMouseUp");
+        Engine.Frame();
+        Input.touches = new Touch[0];
+        Assert.Equal(1, PlayerPrefs.GetInt("music"));
+        Game.Do("press music_button", "release music_button");
         Engine.Load("mainmenu 1");
         Game.Do("wait 0.02");
         Assert.Equal(("music off", "sound off", "sound off"), (Game.Texture("music"), Game.Texture("sound"), Game.Texture("sound_button")));
@@ -175,7 +182,7 @@ public class JobTests
         var ball = Game.Find("ball(Clone)").rigidbody;
         Assert.Equal((25f, 50f * 140), (ball.velocity.y, ball.force.y));
         Assert.Equal((1, "4 balls left", "ball"), (Shooter.total_throw_ball, Game.Texture("balls"), Game.Texture("ball(Clone)")));
-        Assert.Contains("sound: swipe medium slow", output);
+        Assert.Contains("sound: swipe fast", output);
         Assert.Equal(30, Game.Find("hand_help(Clone)").transform.position.x);
         Assert.True(Game.Find("new_ball").transform.position.x > 4);
         Game.Do("wait 1.1");
@@ -294,7 +301,14 @@ public class JobTests
         Assert.Equal((0, 0, 1, 1), (score.scores, Shooter.total_throw_ball, Shooter.scoreMultiples, Shooter.levelNo));
 
         Assert.Contains("level loaded: s1_level1", Game.Do("touch failed_replay"));
+        Game.Do("fall can1");
         Assert.Contains("level loaded: s1_level1", Game.Do("key Menu"));
+        Assert.Equal((0, 0), (score.scores, score.total_can_falldown));
+        Input.key = Input.keyDown = KeyCode.Menu;
+        Engine.Frame();
+        Input.keyDown = null;
+        Assert.DoesNotContain("level loaded", Game.Do("wait 0.02"));
+        Input.key = null;
         Assert.Contains("quit", Game.Do("key Escape"));
     }
 

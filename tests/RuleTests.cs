@@ -70,7 +70,7 @@ public class RuleTests
     public void Hold_time_sets_power_speed_and_swipe_sound_in_six_bands()
     {
         Game.Start("s1_level1", ("sound", 1));
-        var bands = new[] { (0.3f, 250, 15, "medium slow"), (0.6f, 140, 25, "medium slow"), (0.8f, 100, 30, "medium fast"),
+        var bands = new[] { (0.3f, 250, 15, "fast"), (0.6f, 140, 25, "fast"), (0.8f, 100, 30, "medium fast"),
                             (1.04f, 60, 40, "medium slow"), (1.34f, 45, 60, "medium slow"), (1.8f, 32, 80, "slow") };
         foreach (var (hold, power, speed, sound) in bands)
         {

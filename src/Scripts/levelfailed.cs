@@ -44,7 +44,10 @@ public class levelfailed : MonoBehaviour {
                 UnityEngine.Application.Quit();
             }
             else {
-                if (Input.GetKey(KeyCode.Menu)) {
+                if (Input.GetKeyDown(KeyCode.Menu)) {
+                    score.total_can_falldown = 0;
+                    score.scores = 0;
+                    Shooter.total_throw_ball = 0;
                     UnityEngine.Application.LoadLevel(this.levelToLoad);
                 }
             }

@@ -35,6 +35,7 @@ public class MusicButton : MonoBehaviour {
 	{
 		
 	   
+		if(Input.touchCount == 0)
 		if(is_music_on)
 	        {
 				 is_music_on=false;

@@ -35,6 +35,7 @@ public class SoundButton : MonoBehaviour {
 	{
 		
 	   
+		if(Input.touchCount == 0)
 		if(is_sound_on)
 	        {
 				 is_sound_on=false;

@@ -64,6 +64,7 @@ public class nextsceneplayscenewindow : MonoBehaviour {
 					total_score=PlayerPrefs.GetInt("Total Score"+(sceneno-1));
 					print("aaaaaaaaaatotal score  = "+total_score);
 					is_press_next_scene_btn=true;
+					waittimer=0;
 					
 					Shooter.not_now_open_scene=false;
 					Shooter.levelNo=1;

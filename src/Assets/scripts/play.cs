@@ -40,6 +40,7 @@ public class play : MonoBehaviour {
 	void OnMouseUp()
 	{
 		
+		if(PlayerPrefs.GetInt("sound") == 1)
 		audio.PlayOneShot(beep);
 		if(buttonName == "play")
 		{

@@ -323,7 +323,7 @@ public class Shooter : MonoBehaviour
 	if (is_sound_on) 
 	{
 		if (power == 250 || power == 140) {
-			audio.PlayOneShot (swapmediumslow);
+			audio.PlayOneShot (swapfast);
 		} else if (power == 100) {
 			audio.PlayOneShot (swapmediumfast);
 		} else if (power == 60 || power == 45) {
