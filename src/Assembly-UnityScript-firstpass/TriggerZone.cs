@@ -1,5 +1,3 @@
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
-
 [System.Serializable]
 public class TriggerZone : UnityEngine.MonoBehaviour
 {
@@ -77,12 +75,12 @@ public class TriggerZone : UnityEngine.MonoBehaviour
 
 	public virtual void set_total_score()
 	{
-		this.total_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", TriggerZone.currentSceneno));
-		UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("Total Score", TriggerZone.currentSceneno), this.total_score + score.scores);
-		this.total_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", TriggerZone.currentSceneno));
+		this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + TriggerZone.currentSceneno);
+		UnityEngine.PlayerPrefs.SetInt("Total Score" + TriggerZone.currentSceneno, this.total_score + score.scores);
+		this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + TriggerZone.currentSceneno);
 		if (this.total_score >= 9999)
 		{
-			UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("Total Score", TriggerZone.currentSceneno), 9999);
+			UnityEngine.PlayerPrefs.SetInt("Total Score" + TriggerZone.currentSceneno, 9999);
 		}
 	}
 

@@ -1,5 +1,3 @@
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
-
 [System.Serializable]
 public class setscores : UnityEngine.MonoBehaviour
 {
@@ -78,10 +76,10 @@ public class setscores : UnityEngine.MonoBehaviour
 	public virtual void ShowAdd()
 	{
 		int add = UnityEngine.Random.Range(0, 2);
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition("Curent add: ", add));
+		UnityEngine.Debug.Log("Curent add: " + add);
 		if (add == 0)
 		{
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("Curent add inner: ", add));
+			UnityEngine.Debug.Log("Curent add inner: " + add);
 			if (this.forHeyzAds == false)
 			{
 				UnityEngine.PlayerPrefs.SetInt("fail", 1);
@@ -90,7 +88,7 @@ public class setscores : UnityEngine.MonoBehaviour
 		}
 		if (add == 1)
 		{
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("Curent add inner: ", add));
+			UnityEngine.Debug.Log("Curent add inner: " + add);
 			if (this.forHeyzAds == false)
 			{
 				this.unityAds.SetActive(true);
@@ -106,11 +104,11 @@ public class setscores : UnityEngine.MonoBehaviour
 
 	public virtual void best_score_show()
 	{
-		this.best_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", this.sceneNo));
+		this.best_score = UnityEngine.PlayerPrefs.GetInt("BestScore" + this.sceneNo);
 		if (score.scores > this.best_score)
 		{
 			this.best_score = score.scores;
-			UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("BestScore", this.sceneNo), this.best_score);
+			UnityEngine.PlayerPrefs.SetInt("BestScore" + this.sceneNo, this.best_score);
 		}
 		setscores.scores = this.best_score;
 		if (setscores.scores <= 9)
@@ -175,13 +173,13 @@ public class setscores : UnityEngine.MonoBehaviour
 
 	public virtual void totalscore_show()
 	{
-		this.total_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", this.sceneNo));
-		UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("Total Score", this.sceneNo), this.total_score + score.scores);
-		this.total_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", this.sceneNo));
+		this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + this.sceneNo);
+		UnityEngine.PlayerPrefs.SetInt("Total Score" + this.sceneNo, this.total_score + score.scores);
+		this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + this.sceneNo);
 		if (this.total_score >= 9999)
 		{
-			UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("Total Score", this.sceneNo), 9999);
-			this.total_score = UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", this.sceneNo));
+			UnityEngine.PlayerPrefs.SetInt("Total Score" + this.sceneNo, 9999);
+			this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + this.sceneNo);
 		}
 		this.best_score = this.total_score;
 		if (this.best_score <= 9)

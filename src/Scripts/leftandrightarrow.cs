@@ -36,7 +36,7 @@ public class leftandrightarrow : MonoBehaviour {
                 this.current_scene_index = 2;
             }
             PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
-            global::UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("right  = ", this.current_scene_index));
+            global::UnityEngine.Debug.Log("right  = " + this.current_scene_index);
         }
         if (this.buttonName == "leftarrow") {
             this.current_scene_index--;
@@ -44,7 +44,7 @@ public class leftandrightarrow : MonoBehaviour {
                 this.current_scene_index = 0;
             }
             PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
-            global::UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("left  = ", this.current_scene_index));
+            global::UnityEngine.Debug.Log("left  = " + this.current_scene_index);
         }
         this.select_scene_gui_texture.texture = (Texture)this.scenes[this.current_scene_index];
     }

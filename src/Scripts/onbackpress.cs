@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class onbackpress : MonoBehaviour {
     public Texture2D[] yes_texture;
@@ -102,11 +101,11 @@ public class onbackpress : MonoBehaviour {
             }
             if (Input.GetButtonUp("Fire1")) {
                 if (ua.collider.tag == "yes") {
-                    this.total_score = PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Score", onbackpress.sceneno));
-                    PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Score", onbackpress.sceneno), this.total_score + score.scores);
-                    this.total_score = PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Score", onbackpress.sceneno));
+                    this.total_score = PlayerPrefs.GetInt("Total Score" + onbackpress.sceneno);
+                    PlayerPrefs.SetInt("Total Score" + onbackpress.sceneno, this.total_score + score.scores);
+                    this.total_score = PlayerPrefs.GetInt("Total Score" + onbackpress.sceneno);
                     if (this.total_score >= 9999) {
-                        PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Score", onbackpress.sceneno), 9999);
+                        PlayerPrefs.SetInt("Total Score" + onbackpress.sceneno, 9999);
                     }
                     score.total_can_falldown = 0;
                     score.scores = 0;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class throw_ball_calculation : MonoBehaviour {
     private float timer;
@@ -48,7 +47,7 @@ public class throw_ball_calculation : MonoBehaviour {
                         global::UnityEngine.GameObject.Find("new_ball").transform.position = tempPos;
                     }
                     taphitting = ua.point.x;
-                    global::UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("hitting", taphitting));
+                    global::UnityEngine.Debug.Log("hitting" + taphitting);
                     if (taphitting < this.hittingbb) {
                         global::UnityEngine.GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, this.rotationSpeed * Time.deltaTime));
                     }
@@ -56,7 +55,7 @@ public class throw_ball_calculation : MonoBehaviour {
                         global::UnityEngine.GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, -this.rotationSpeed * Time.deltaTime));
                     }
                     this.hittingbb = ua.point.x;
-                    Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("hittingbb", this.hittingbb));
+                    Debug.Log("hittingbb" + this.hittingbb);
                 }
                 else {
                     this.set_speedandpower();

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -397,8 +396,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_level1()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -470,8 +469,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_level2()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -543,8 +542,8 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_level3()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
-        Debug.Log(RuntimeServices.op_Addition("total score =  ", best_score));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
+        Debug.Log("total score =  " + best_score);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
@@ -616,7 +615,7 @@ public class score : MonoBehaviour
 
     public virtual void best_scoreshow_level4()
     {
-        best_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("BestScore", sceneNo));
+        best_score = PlayerPrefs.GetInt("BestScore" + sceneNo);
         if (best_score <= 9)
         {
             bestscore_renderer[0].material.mainTexture = Numbers_texture[best_score];
