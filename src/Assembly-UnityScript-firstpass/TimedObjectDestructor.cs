@@ -16,7 +16,7 @@ public class TimedObjectDestructor : UnityEngine.MonoBehaviour
 		{
 			base.transform.DetachChildren();
 		}
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)base.gameObject);
+		UnityEngine.Object.DestroyObject(base.gameObject);
 		return;
 	}
 

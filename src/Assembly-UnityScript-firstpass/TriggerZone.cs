@@ -51,7 +51,7 @@ public class TriggerZone : UnityEngine.MonoBehaviour
 
 	public virtual void OnCollisionEnter(UnityEngine.Collision col)
 	{
-		if ((this.is_collide_with_ground == false) && ((string)col.transform.tag == "ground"))
+		if ((this.is_collide_with_ground == false) && (col.transform.tag == "ground"))
 		{
 			if (this.is_sound_on == true)
 			{
@@ -59,7 +59,7 @@ public class TriggerZone : UnityEngine.MonoBehaviour
 			}
 			this.is_collide_with_ground = true;
 		}
-		if ((string)col.transform.tag == "launcher")
+		if (col.transform.tag == "launcher")
 		{
 			if (this.is_sound_on == true)
 			{

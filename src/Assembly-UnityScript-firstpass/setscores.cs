@@ -57,7 +57,7 @@ public class setscores : UnityEngine.MonoBehaviour
 		}
 		UnityEngine.Ray worldRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 		UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
-		if (UnityEngine.Physics.Raycast(worldRay.origin, worldRay.direction, out hit) && UnityEngine.Input.GetButtonDown("Fire1") && ((string)hit.collider.tag == "tryagain"))
+		if (UnityEngine.Physics.Raycast(worldRay.origin, worldRay.direction, out hit) && UnityEngine.Input.GetButtonDown("Fire1") && (hit.collider.tag == "tryagain"))
 		{
 			this.unityAds.SetActive(false);
 			this.forHeyzAds = false;

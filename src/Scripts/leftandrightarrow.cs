@@ -20,10 +20,10 @@ public class leftandrightarrow : MonoBehaviour {
         PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
     }
     public virtual void OnMouseEnter() {
-        this.gui_texture.texture = (Texture)this.rollOverTexture;
+        this.gui_texture.texture = this.rollOverTexture;
     }
     public virtual void OnMouseExit() {
-        this.gui_texture.texture = (Texture)this.normalTexture;
+        this.gui_texture.texture = this.normalTexture;
     }
     public virtual void OnMouseUp() {
         this.select_scene();
@@ -46,7 +46,7 @@ public class leftandrightarrow : MonoBehaviour {
             PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
             global::UnityEngine.Debug.Log("left  = " + this.current_scene_index);
         }
-        this.select_scene_gui_texture.texture = (Texture)this.scenes[this.current_scene_index];
+        this.select_scene_gui_texture.texture = this.scenes[this.current_scene_index];
     }
     public virtual void Update() {
         if (Input.touchCount > 0) {
@@ -57,17 +57,17 @@ public class leftandrightarrow : MonoBehaviour {
                     Touch touch = tempArray[tempInt];
                     if (touch.phase == TouchPhase.Began) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.rollOverTexture;
+                            this.gui_texture.texture = this.rollOverTexture;
                         }
                     }
                     if (touch.phase == TouchPhase.Canceled) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.normalTexture;
+                            this.gui_texture.texture = this.normalTexture;
                         }
                     }
                     if (touch.phase == TouchPhase.Ended) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.normalTexture;
+                            this.gui_texture.texture = this.normalTexture;
                         }
                     }
                 }

@@ -8,10 +8,10 @@ public class levelfailed : MonoBehaviour {
     public GUITexture replay;
     public AudioClip beep;
     public virtual void OnMouseEnter() {
-        this.replay.texture = (Texture)this.rollOverTexture;
+        this.replay.texture = this.rollOverTexture;
     }
     public virtual void OnMouseExit() {
-        this.replay.texture = (Texture)this.normalTexture;
+        this.replay.texture = this.normalTexture;
     }
     public virtual void OnMouseUp() {
         score.total_can_falldown = 0;

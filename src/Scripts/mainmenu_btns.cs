@@ -12,10 +12,10 @@ public class mainmenu_btns : MonoBehaviour {
     [NonSerialized]
     public static bool is_music_on = true;
     public virtual void OnMouseEnter() {
-        this.gui_texture.texture = (Texture)this.rollOverTexture;
+        this.gui_texture.texture = this.rollOverTexture;
     }
     public virtual void OnMouseExit() {
-        this.gui_texture.texture = (Texture)this.normalTexture;
+        this.gui_texture.texture = this.normalTexture;
     }
     public virtual void OnMouseUp() {
         if (this.buttonName == "play") {
@@ -37,17 +37,17 @@ public class mainmenu_btns : MonoBehaviour {
                     Touch touch = tempArray[tempInt];
                     if (touch.phase == TouchPhase.Began) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.rollOverTexture;
+                            this.gui_texture.texture = this.rollOverTexture;
                         }
                     }
                     if (touch.phase == TouchPhase.Canceled) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.normalTexture;
+                            this.gui_texture.texture = this.normalTexture;
                         }
                     }
                     if (touch.phase == TouchPhase.Ended) {
                         if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = (Texture)this.normalTexture;
+                            this.gui_texture.texture = this.normalTexture;
                         }
                     }
                 }

@@ -12,7 +12,7 @@ public class onCollison_enter_explosion_ : MonoBehaviour {
     }
     public virtual void add_explosion() {
         var position = this.transform.position;
-        theClonedExplosion = ((Transform)UnityEngine.Object.Instantiate(this.particals_system, (Vector3)this.ob_partical_position.transform.position, this.transform.rotation));
+        theClonedExplosion = (Transform)Instantiate(this.particals_system, this.ob_partical_position.transform.position, this.transform.rotation);
         {
             GameObject[] tempArray = GameObject.FindGameObjectsWithTag("can");
             int tempInt = 0;

@@ -10,7 +10,7 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
     }
     public virtual void OnCollisionEnter(Collision col) {
         if (col.gameObject.tag == "launcher") {
-            theClonedExplosion = ((Transform)UnityEngine.Object.Instantiate(this.particals_system, (Vector3)this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f)));
+            theClonedExplosion = (Transform)Instantiate(this.particals_system, this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f));
             if (Shooter.total_throw_ball > 0) {
                 Shooter.total_throw_ball--;
             }
@@ -19,7 +19,7 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
             }
             global::UnityEngine.GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
             UnityEngine.Object.Destroy(this.gameObject);
-            var go = ((Rigidbody)UnityEngine.Object.Instantiate(this.ExtraEffect, (Vector3)this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f)));
+            var go = (Rigidbody)Instantiate(this.ExtraEffect, this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f));
             go.velocity = (100f) * Vector3.up;
         }
     }

@@ -90,13 +90,13 @@ public class onbackpress : MonoBehaviour {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
-                    this.yes_renderer.renderer.material.mainTexture = (Texture)this.yes_texture[1];
+                    this.yes_renderer.renderer.material.mainTexture = this.yes_texture[1];
                 }
                 if (ua.collider.tag == "no") {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
-                    this.no_renderer.renderer.material.mainTexture = (Texture)this.no_texture[1];
+                    this.no_renderer.renderer.material.mainTexture = this.no_texture[1];
                 }
             }
             if (Input.GetButtonUp("Fire1")) {
@@ -121,8 +121,8 @@ public class onbackpress : MonoBehaviour {
                     onbackpress.is_back_press = false;
                     this.is_nobtn_press = true;
                 }
-                this.yes_renderer.renderer.material.mainTexture = (Texture)this.yes_texture[0];
-                this.no_renderer.renderer.material.mainTexture = (Texture)this.no_texture[0];
+                this.yes_renderer.renderer.material.mainTexture = this.yes_texture[0];
+                this.no_renderer.renderer.material.mainTexture = this.no_texture[0];
             }
         }
         if (Application.platform == RuntimePlatform.Android) {

@@ -11,10 +11,10 @@ public class relaunch_ball : MonoBehaviour {
                 Shooter.is_demand_for_set_position_of_ball = false;
                 Shooter.waittimer = 0;
                 if (Shooter.total_throw_ball < 4) {
-                    this.BallRenderer.material.mainTexture = (Texture)this.ballTexture;
+                    this.BallRenderer.material.mainTexture = this.ballTexture;
                 }
                 else {
-                    this.BallRenderer.material.mainTexture = (Texture)this.ballFinalTexture;
+                    this.BallRenderer.material.mainTexture = this.ballFinalTexture;
                 }
             }
         }

@@ -187,9 +187,9 @@ public class Shooter : MonoBehaviour
 				show_window_nextsceneopen();
 
 				if(total_throw_ball<= 4)
-				((Renderer)instantiatedProjectile.renderer).material.mainTexture = simple_ball_texture;
+				instantiatedProjectile.renderer.material.mainTexture = simple_ball_texture;
 				else
-				((Renderer)instantiatedProjectile.renderer).material.mainTexture = final_ball_texture;
+				instantiatedProjectile.renderer.material.mainTexture = final_ball_texture;
 				}
 			}
 		}
