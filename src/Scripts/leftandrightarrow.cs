@@ -50,25 +50,20 @@ public class leftandrightarrow : MonoBehaviour {
     }
     public virtual void Update() {
         if (Input.touchCount > 0) {
-            {
-                Touch[] tempArray = Input.touches;
-                int tempInt = 0;
-                for ( ; tempInt < tempArray.Length; tempInt++) {
-                    Touch touch = tempArray[tempInt];
-                    if (touch.phase == TouchPhase.Began) {
-                        if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = this.rollOverTexture;
-                        }
+            foreach (Touch touch in Input.touches) {
+                if (touch.phase == TouchPhase.Began) {
+                    if (this.gui_texture.HitTest(touch.position)) {
+                        this.gui_texture.texture = this.rollOverTexture;
                     }
-                    if (touch.phase == TouchPhase.Canceled) {
-                        if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = this.normalTexture;
-                        }
+                }
+                if (touch.phase == TouchPhase.Canceled) {
+                    if (this.gui_texture.HitTest(touch.position)) {
+                        this.gui_texture.texture = this.normalTexture;
                     }
-                    if (touch.phase == TouchPhase.Ended) {
-                        if (this.gui_texture.HitTest(touch.position)) {
-                            this.gui_texture.texture = this.normalTexture;
-                        }
+                }
+                if (touch.phase == TouchPhase.Ended) {
+                    if (this.gui_texture.HitTest(touch.position)) {
+                        this.gui_texture.texture = this.normalTexture;
                     }
                 }
             }

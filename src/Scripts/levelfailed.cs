@@ -22,19 +22,14 @@ public class levelfailed : MonoBehaviour {
     }
     public virtual void Update() {
         if (Input.touchCount > 0) {
-            {
-                Touch[] tempArray = Input.touches;
-                int tempInt = 0;
-                for ( ; tempInt < tempArray.Length; tempInt++) {
-                    Touch touch = tempArray[tempInt];
-                    if (touch.phase == TouchPhase.Began) {
-                        if (this.replay.HitTest(touch.position)) {
-                            score.total_can_falldown = 0;
-                            score.scores = 0;
-                            Shooter.total_throw_ball = 0;
-                            UnityEngine.Application.LoadLevel(this.levelToLoad);
-                            this.guiTexture.enabled = false;
-                        }
+            foreach (Touch touch in Input.touches) {
+                if (touch.phase == TouchPhase.Began) {
+                    if (this.replay.HitTest(touch.position)) {
+                        score.total_can_falldown = 0;
+                        score.scores = 0;
+                        Shooter.total_throw_ball = 0;
+                        UnityEngine.Application.LoadLevel(this.levelToLoad);
+                        this.guiTexture.enabled = false;
                     }
                 }
             }

@@ -13,26 +13,10 @@ public class onCollison_enter_explosion_ : MonoBehaviour {
     public virtual void add_explosion() {
         var position = this.transform.position;
         theClonedExplosion = (Transform)Instantiate(this.particals_system, this.ob_partical_position.transform.position, this.transform.rotation);
-        {
-            GameObject[] tempArray = GameObject.FindGameObjectsWithTag("can");
-            int tempInt = 0;
-            for ( ; tempInt < tempArray.Length; tempInt++) tempArray[tempInt].rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
-        }
-        {
-            GameObject[] tempArray_0 = GameObject.FindGameObjectsWithTag("extra");
-            int tempInt_0 = 0;
-            for ( ; tempInt_0 < tempArray_0.Length; tempInt_0++) tempArray_0[tempInt_0].rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
-        }
-        {
-            GameObject[] tempArray_1 = GameObject.FindGameObjectsWithTag("Explosion_can");
-            int tempInt_1 = 0;
-            for ( ; tempInt_1 < tempArray_1.Length; tempInt_1++) tempArray_1[tempInt_1].rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
-        }
-        {
-            GameObject[] tempArray_2 = GameObject.FindGameObjectsWithTag("launcher");
-            int tempInt_2 = 0;
-            for ( ; tempInt_2 < tempArray_2.Length; tempInt_2++) tempArray_2[tempInt_2].rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
-        }
+        foreach (GameObject can in GameObject.FindGameObjectsWithTag("can")) can.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
+        foreach (GameObject extra in GameObject.FindGameObjectsWithTag("extra")) extra.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
+        foreach (GameObject explosive in GameObject.FindGameObjectsWithTag("Explosion_can")) explosive.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
+        foreach (GameObject ball in GameObject.FindGameObjectsWithTag("launcher")) ball.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
         UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual void OnCollisionEnter(Collision col) {

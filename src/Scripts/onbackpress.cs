@@ -47,7 +47,6 @@ public class onbackpress : MonoBehaviour {
         }
     }
     public virtual void Update() {
-        bool temp = true;
         if (onbackpress.is_back_press && !Shooter.is_game_over) {
             this.yes_no_come_front();
         }
@@ -110,7 +109,6 @@ public class onbackpress : MonoBehaviour {
                     score.total_can_falldown = 0;
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
-                    Shooter.total_throw_ball = 0;
                     Shooter.scoreMultiples = 1;
                     this.is_nobtn_press = false;
                     PlayerPrefs.SetInt("paused", 0);
@@ -137,10 +135,9 @@ public class onbackpress : MonoBehaviour {
                     onbackpress.is_back_press = false;
                     this.is_nobtn_press = true;
                 }
-                if (Shooter.is_game_over == temp) {
+                if (Shooter.is_game_over) {
                     score.total_can_falldown = 0;
                     score.scores = 0;
-                    Shooter.total_throw_ball = 0;
                     Shooter.total_throw_ball = 0;
                     Shooter.scoreMultiples = 1;
                     UnityEngine.Application.LoadLevel("select scene");

@@ -46,7 +46,6 @@ public class throw_ball_calculation : MonoBehaviour {
                         tempPos.x = taphitting;
                         global::UnityEngine.GameObject.Find("new_ball").transform.position = tempPos;
                     }
-                    taphitting = ua.point.x;
                     global::UnityEngine.Debug.Log("hitting" + taphitting);
                     if (taphitting < this.hittingbb) {
                         global::UnityEngine.GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, this.rotationSpeed * Time.deltaTime));

@@ -82,7 +82,6 @@ public class selectscene : MonoBehaviour {
 	
 	// Main loop
 	public void Update (){
-		bool Touched = true;
 	    Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
     RaycastHit hit;
     
@@ -95,7 +94,7 @@ public class selectscene : MonoBehaviour {
         variable_andle=hit.point.x;
         			if(hit.collider.tag=="left")
 					{
-						if(finish_first==Touched)
+						if(finish_first)
 					{
 							StartCoroutine(leftarrow());
 								
@@ -107,7 +106,7 @@ public class selectscene : MonoBehaviour {
 					
 					if(hit.collider.tag=="right")
 					{
-						if(finish_first==Touched)
+						if(finish_first)
 					{
 							StartCoroutine(rightarrow());
 								finish_first=false;

@@ -678,7 +678,7 @@ public class Shooter : MonoBehaviour
 		total_score = PlayerPrefs.GetInt("Total Score"+sceneNo);
 		Debug.Log ("total score  = " + (total_score+score.scores)+"each_screen_score[sceneNo-1]=  "+each_screen_score[sceneNo-1]);
 		if (total_score+score.scores >= each_screen_score[sceneNo-1] && !is_show_window_nextsceneopen && sceneNo<4) {
-			GameObject mod = (GameObject)Instantiate(nextscene_window_open, new Vector3(1.2f, 32, -52.66117f), Quaternion.identity);
+			Instantiate(nextscene_window_open, new Vector3(1.2f, 32, -52.66117f), Quaternion.identity);
 			is_show_window_nextsceneopen = true;
 			not_now_open_scene = true;
 			nextsceneplayscenewindow.sceneno = sceneNo + 1;
