@@ -12,9 +12,6 @@ public class leftandrightarrow : MonoBehaviour {
     private int current_scene_index = 0;
     [NonSerialized]
     public static int selected_scene_index;
-    static leftandrightarrow() {
-        leftandrightarrow.selected_scene_index = 0;
-    }
     public virtual void Start() {
         this.current_scene_index = 0;
         PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);

@@ -8,8 +8,6 @@ public class onCollison_enter_explosion_ : MonoBehaviour {
     public Transform particals_system;
     private Transform theClonedExplosion;
     public Transform ob_partical_position;
-    public onCollison_enter_explosion_() {
-    }
     public virtual void add_explosion() {
         var position = this.transform.position;
         theClonedExplosion = (Transform)Instantiate(this.particals_system, this.ob_partical_position.transform.position, this.transform.rotation);

@@ -6,8 +6,6 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
     private Transform theClonedExplosion;
     public Transform ob_partical_position;
     public Rigidbody ExtraEffect;
-    public onCollison_enter_extra_chance_() {
-    }
     public virtual void OnCollisionEnter(Collision col) {
         if (col.gameObject.tag == "launcher") {
             theClonedExplosion = (Transform)Instantiate(this.particals_system, this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f));

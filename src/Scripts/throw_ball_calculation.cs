@@ -21,14 +21,6 @@ public class throw_ball_calculation : MonoBehaviour {
     public AudioClip swapmediumfast;
     public float rotationSpeed = 100f;
     public float hittingbb;
-    public throw_ball_calculation() {
-        this.speed = 25f;
-        this.power = 140f;
-        this.rotationSpeed = 100f;
-    }
-    static throw_ball_calculation() {
-        throw_ball_calculation.islaunch_ball = false;
-    }
     public virtual void Start() {
         this.timer = 0;
         throw_ball_calculation.islaunch_ball = false;
