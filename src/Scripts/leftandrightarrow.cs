@@ -33,7 +33,7 @@ public class leftandrightarrow : MonoBehaviour {
                 this.current_scene_index = 2;
             }
             PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
-            global::UnityEngine.Debug.Log("right  = " + this.current_scene_index);
+            Debug.Log("right  = " + this.current_scene_index);
         }
         if (this.buttonName == "leftarrow") {
             this.current_scene_index--;
@@ -41,7 +41,7 @@ public class leftandrightarrow : MonoBehaviour {
                 this.current_scene_index = 0;
             }
             PlayerPrefs.SetInt("current_scene_index", this.current_scene_index);
-            global::UnityEngine.Debug.Log("left  = " + this.current_scene_index);
+            Debug.Log("left  = " + this.current_scene_index);
         }
         this.select_scene_gui_texture.texture = this.scenes[this.current_scene_index];
     }
@@ -67,7 +67,7 @@ public class leftandrightarrow : MonoBehaviour {
         }
         if (Application.platform == RuntimePlatform.Android) {
             if (Input.GetKey(KeyCode.Escape)) {
-                UnityEngine.Application.Quit();
+                Application.Quit();
             }
         }
     }

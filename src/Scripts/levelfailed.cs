@@ -17,7 +17,7 @@ public class levelfailed : MonoBehaviour {
         score.total_can_falldown = 0;
         score.scores = 0;
         Shooter.total_throw_ball = 0;
-        UnityEngine.Application.LoadLevel(this.levelToLoad);
+        Application.LoadLevel(this.levelToLoad);
         this.guiTexture.enabled = false;
     }
     public virtual void Update() {
@@ -28,7 +28,7 @@ public class levelfailed : MonoBehaviour {
                         score.total_can_falldown = 0;
                         score.scores = 0;
                         Shooter.total_throw_ball = 0;
-                        UnityEngine.Application.LoadLevel(this.levelToLoad);
+                        Application.LoadLevel(this.levelToLoad);
                         this.guiTexture.enabled = false;
                     }
                 }
@@ -36,14 +36,14 @@ public class levelfailed : MonoBehaviour {
         }
         if (Application.platform == RuntimePlatform.Android) {
             if (Input.GetKey(KeyCode.Escape)) {
-                UnityEngine.Application.Quit();
+                Application.Quit();
             }
             else {
                 if (Input.GetKeyDown(KeyCode.Menu)) {
                     score.total_can_falldown = 0;
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
-                    UnityEngine.Application.LoadLevel(this.levelToLoad);
+                    Application.LoadLevel(this.levelToLoad);
                 }
             }
         }

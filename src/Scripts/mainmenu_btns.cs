@@ -19,13 +19,13 @@ public class mainmenu_btns : MonoBehaviour {
     }
     public virtual void OnMouseUp() {
         if (this.buttonName == "play") {
-            UnityEngine.Application.LoadLevel("select scene");
+            Application.LoadLevel("select scene");
         }
         if (this.buttonName == "moregames") {
-            UnityEngine.Application.OpenURL("https://play.google.com/store/search?q=examplestudio&c=apps");
+            Application.OpenURL("https://play.google.com/store/search?q=examplestudio&c=apps");
         }
         if (this.buttonName == "gift") {
-            UnityEngine.Application.OpenURL("http://ad.leadboltads.net/show_app_wall?section_id=YOUR_SECTION_ID");
+            Application.OpenURL("http://ad.leadboltads.net/show_app_wall?section_id=YOUR_SECTION_ID");
         }
     }
     public virtual void Update() {
@@ -50,7 +50,7 @@ public class mainmenu_btns : MonoBehaviour {
         }
         if (Application.platform == RuntimePlatform.Android) {
             if (Input.GetKey(KeyCode.Escape)) {
-                UnityEngine.Application.Quit();
+                Application.Quit();
             }
         }
     }

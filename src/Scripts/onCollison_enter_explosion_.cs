@@ -15,7 +15,7 @@ public class onCollison_enter_explosion_ : MonoBehaviour {
         foreach (GameObject extra in GameObject.FindGameObjectsWithTag("extra")) extra.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
         foreach (GameObject explosive in GameObject.FindGameObjectsWithTag("Explosion_can")) explosive.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
         foreach (GameObject ball in GameObject.FindGameObjectsWithTag("launcher")) ball.rigidbody.AddExplosionForce(this.power, position, this.radius, this.upModifier);
-        UnityEngine.Object.Destroy(this.gameObject);
+        Destroy(this.gameObject);
     }
     public virtual void OnCollisionEnter(Collision col) {
         if (col.gameObject.tag == "launcher") {

@@ -15,8 +15,8 @@ public class onCollison_enter_extra_chance_ : MonoBehaviour {
             if (Shooter.total_throw_ball > 0) {
                 Shooter.total_throw_ball--;
             }
-            global::UnityEngine.GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
-            UnityEngine.Object.Destroy(this.gameObject);
+            GameObject.Find("score_board").gameObject.SendMessage("throw_stone");
+            Destroy(this.gameObject);
             var go = (Rigidbody)Instantiate(this.ExtraEffect, this.ob_partical_position.transform.position, Quaternion.Euler(0f, 180f, 0f));
             go.velocity = (100f) * Vector3.up;
         }

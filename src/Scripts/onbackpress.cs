@@ -71,7 +71,7 @@ public class onbackpress : MonoBehaviour {
                         this.unityAd.SetActive(true);
                         onbackpress.AdsShown = true;
                     }
-                    global::UnityEngine.Debug.Log("send");
+                    Debug.Log("send");
                 }
                 if (ua.collider.tag == "replay") {
                     if (this.is_sound_on) {
@@ -80,10 +80,10 @@ public class onbackpress : MonoBehaviour {
                     score.total_can_falldown = 0;
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
-                    UnityEngine.Application.LoadLevel(this.scene_name);
+                    Application.LoadLevel(this.scene_name);
                     Shooter.scoreMultiples = 1;
                     Shooter.levelNo = 1;
-                    global::UnityEngine.Debug.Log("send");
+                    Debug.Log("send");
                 }
                 if (ua.collider.tag == "yes") {
                     if (this.is_sound_on) {
@@ -112,7 +112,7 @@ public class onbackpress : MonoBehaviour {
                     Shooter.scoreMultiples = 1;
                     this.is_nobtn_press = false;
                     PlayerPrefs.SetInt("paused", 0);
-                    UnityEngine.Application.LoadLevel("select scene");
+                    Application.LoadLevel("select scene");
                 }
                 if (ua.collider.tag == "no") {
                     PlayerPrefs.SetInt("paused", 0);
@@ -140,7 +140,7 @@ public class onbackpress : MonoBehaviour {
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
                     Shooter.scoreMultiples = 1;
-                    UnityEngine.Application.LoadLevel("select scene");
+                    Application.LoadLevel("select scene");
                 }
             }
         }

@@ -34,16 +34,16 @@ public class throw_ball_calculation : MonoBehaviour {
                     this.timer += Time.deltaTime;
                     var taphitting = ua.point.x;
                     if (ua.collider.tag == "newball") {
-                        var tempPos = global::UnityEngine.GameObject.Find("new_ball").transform.position;
+                        var tempPos = GameObject.Find("new_ball").transform.position;
                         tempPos.x = taphitting;
-                        global::UnityEngine.GameObject.Find("new_ball").transform.position = tempPos;
+                        GameObject.Find("new_ball").transform.position = tempPos;
                     }
-                    global::UnityEngine.Debug.Log("hitting" + taphitting);
+                    Debug.Log("hitting" + taphitting);
                     if (taphitting < this.hittingbb) {
-                        global::UnityEngine.GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, this.rotationSpeed * Time.deltaTime));
+                        GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, this.rotationSpeed * Time.deltaTime));
                     }
                     if (taphitting > this.hittingbb) {
-                        global::UnityEngine.GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, -this.rotationSpeed * Time.deltaTime));
+                        GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, -this.rotationSpeed * Time.deltaTime));
                     }
                     this.hittingbb = ua.point.x;
                     Debug.Log("hittingbb" + this.hittingbb);
