@@ -18,10 +18,10 @@ public class setscores : UnityEngine.MonoBehaviour
 	public bool forHeyzAds;
 	public UnityEngine.GameObject unityAds;
 	private int ans;
-	private int a;
-	private int b;
-	private int c;
-	private int d;
+	private int ones;
+	private int tens;
+	private int hundreds;
+	private int thousands;
 
 	public virtual void Start()
 	{
@@ -53,7 +53,7 @@ public class setscores : UnityEngine.MonoBehaviour
 					}
 				}
 			}
-			this.ShowAdd();
+			this.ShowAd();
 		}
 		UnityEngine.Ray worldRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 		UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
@@ -73,22 +73,22 @@ public class setscores : UnityEngine.MonoBehaviour
 		return;
 	}
 
-	public virtual void ShowAdd()
+	public virtual void ShowAd()
 	{
-		int add = UnityEngine.Random.Range(0, 2);
-		UnityEngine.Debug.Log("Curent add: " + add);
-		if (add == 0)
+		int ad = UnityEngine.Random.Range(0, 2);
+		UnityEngine.Debug.Log("Curent add: " + ad);
+		if (ad == 0)
 		{
-			UnityEngine.Debug.Log("Curent add inner: " + add);
+			UnityEngine.Debug.Log("Curent add inner: " + ad);
 			if (this.forHeyzAds == false)
 			{
 				UnityEngine.PlayerPrefs.SetInt("fail", 1);
 				this.forHeyzAds = true;
 			}
 		}
-		if (add == 1)
+		if (ad == 1)
 		{
-			UnityEngine.Debug.Log("Curent add inner: " + add);
+			UnityEngine.Debug.Log("Curent add inner: " + ad);
 			if (this.forHeyzAds == false)
 			{
 				this.unityAds.SetActive(true);
@@ -122,10 +122,10 @@ public class setscores : UnityEngine.MonoBehaviour
 		else if (setscores.scores >= 10 && setscores.scores <= 99)
 		{
 			this.ans = setscores.scores / 10;
-			this.a = setscores.scores - (this.ans * 10);
-			this.b = this.ans;
-			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.b];
+			this.ones = setscores.scores - (this.ans * 10);
+			this.tens = this.ans;
+			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
 			this.best_score_renderer[0].transform.localPosition = new UnityEngine.Vector3(0.8197556f,-20.33636f,-49.12275f);
 			this.best_score_renderer[1].transform.localPosition = new UnityEngine.Vector3(-0.4584789f,-20.33636f,-49.12275f);
 			this.best_score_renderer[1].renderer.enabled = true;
@@ -135,14 +135,14 @@ public class setscores : UnityEngine.MonoBehaviour
 		else if (setscores.scores >= 100 && setscores.scores <= 999)
 		{
 			this.ans = setscores.scores;
-			this.c = this.ans / 100;
-			this.ans -= this.c * 100;
-			this.b = this.ans / 10;
-			this.ans -= this.b * 10;
-			this.a = this.ans;
-			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.b];
-			this.best_score_renderer[2].material.mainTexture = this.best_score_texture[this.c];
+			this.hundreds = this.ans / 100;
+			this.ans -= this.hundreds * 100;
+			this.tens = this.ans / 10;
+			this.ans -= this.tens * 10;
+			this.ones = this.ans;
+			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
+			this.best_score_renderer[2].material.mainTexture = this.best_score_texture[this.hundreds];
 			this.best_score_renderer[0].transform.localPosition = new UnityEngine.Vector3(0.8197556f,-20.33636f,-49.12275f);
 			this.best_score_renderer[1].transform.localPosition = new UnityEngine.Vector3(-0.4584789f,-20.33636f,-49.12275f);
 			this.best_score_renderer[2].transform.localPosition = new UnityEngine.Vector3(-1.821932f,-20.33636f,-49.12275f);
@@ -152,17 +152,17 @@ public class setscores : UnityEngine.MonoBehaviour
 		else if (setscores.scores >= 1000 && setscores.scores <= 9999)
 		{
 			this.ans = setscores.scores;
-			this.d = this.ans / 1000;
-			this.ans -= this.d * 1000;
-			this.c = this.ans / 100;
-			this.ans -= this.c * 100;
-			this.b = this.ans / 10;
-			this.ans -= this.b * 10;
-			this.a = this.ans;
-			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.b];
-			this.best_score_renderer[2].material.mainTexture = this.best_score_texture[this.c];
-			this.best_score_renderer[3].material.mainTexture = this.best_score_texture[this.d];
+			this.thousands = this.ans / 1000;
+			this.ans -= this.thousands * 1000;
+			this.hundreds = this.ans / 100;
+			this.ans -= this.hundreds * 100;
+			this.tens = this.ans / 10;
+			this.ans -= this.tens * 10;
+			this.ones = this.ans;
+			this.best_score_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.best_score_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
+			this.best_score_renderer[2].material.mainTexture = this.best_score_texture[this.hundreds];
+			this.best_score_renderer[3].material.mainTexture = this.best_score_texture[this.thousands];
 			this.best_score_renderer[0].transform.localPosition = new UnityEngine.Vector3(0.8197556f,-20.33636f,-49.12275f);
 			this.best_score_renderer[1].transform.localPosition = new UnityEngine.Vector3(-0.4584789f,-20.33636f,-49.12275f);
 			this.best_score_renderer[2].transform.localPosition = new UnityEngine.Vector3(-1.821932f,-20.33636f,-49.12275f);
@@ -181,59 +181,58 @@ public class setscores : UnityEngine.MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("Total Score" + this.sceneNo, 9999);
 			this.total_score = UnityEngine.PlayerPrefs.GetInt("Total Score" + this.sceneNo);
 		}
-		this.best_score = this.total_score;
-		if (this.best_score <= 9)
+		if (this.total_score <= 9)
 		{
-			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.best_score];
+			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.total_score];
 			this.totalscore_renderer[0].transform.localPosition = new UnityEngine.Vector3(2.743881f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[1].renderer.enabled = false;
 			this.totalscore_renderer[2].renderer.enabled = false;
 			this.totalscore_renderer[3].renderer.enabled = false;
 		}
-		else if (this.best_score >= 10 && this.best_score <= 99)
+		else if (this.total_score >= 10 && this.total_score <= 99)
 		{
-			this.ans = this.best_score / 10;
-			this.a = this.best_score - (this.ans * 10);
-			this.b = this.ans;
-			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.b];
+			this.ans = this.total_score / 10;
+			this.ones = this.total_score - (this.ans * 10);
+			this.tens = this.ans;
+			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
 			this.totalscore_renderer[0].transform.localPosition = new UnityEngine.Vector3(2.743881f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[1].transform.localPosition = new UnityEngine.Vector3(1.354198f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[1].renderer.enabled = true;
 			this.totalscore_renderer[2].renderer.enabled = false;
 			this.totalscore_renderer[3].renderer.enabled = false;
 		}
-		else if (this.best_score >= 100 && this.best_score <= 999)
+		else if (this.total_score >= 100 && this.total_score <= 999)
 		{
-			this.ans = this.best_score;
-			this.c = this.ans / 100;
-			this.ans -= this.c * 100;
-			this.b = this.ans / 10;
-			this.ans -= this.b * 10;
-			this.a = this.ans;
-			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.b];
-			this.totalscore_renderer[2].material.mainTexture = this.best_score_texture[this.c];
+			this.ans = this.total_score;
+			this.hundreds = this.ans / 100;
+			this.ans -= this.hundreds * 100;
+			this.tens = this.ans / 10;
+			this.ans -= this.tens * 10;
+			this.ones = this.ans;
+			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
+			this.totalscore_renderer[2].material.mainTexture = this.best_score_texture[this.hundreds];
 			this.totalscore_renderer[0].transform.localPosition = new UnityEngine.Vector3(2.743881f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[1].transform.localPosition = new UnityEngine.Vector3(1.354198f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[2].transform.localPosition = new UnityEngine.Vector3(-0.001958847f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[2].renderer.enabled = true;
 			this.totalscore_renderer[3].renderer.enabled = false;
 		}
-		else if (this.best_score >= 1000 && this.best_score <= 9999)
+		else if (this.total_score >= 1000 && this.total_score <= 9999)
 		{
-			this.ans = this.best_score;
-			this.d = this.ans / 1000;
-			this.ans -= this.d * 1000;
-			this.c = this.ans / 100;
-			this.ans -= this.c * 100;
-			this.b = this.ans / 10;
-			this.ans -= this.b * 10;
-			this.a = this.ans;
-			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.a];
-			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.b];
-			this.totalscore_renderer[2].material.mainTexture = this.best_score_texture[this.c];
-			this.totalscore_renderer[3].material.mainTexture = this.best_score_texture[this.d];
+			this.ans = this.total_score;
+			this.thousands = this.ans / 1000;
+			this.ans -= this.thousands * 1000;
+			this.hundreds = this.ans / 100;
+			this.ans -= this.hundreds * 100;
+			this.tens = this.ans / 10;
+			this.ans -= this.tens * 10;
+			this.ones = this.ans;
+			this.totalscore_renderer[0].material.mainTexture = this.best_score_texture[this.ones];
+			this.totalscore_renderer[1].material.mainTexture = this.best_score_texture[this.tens];
+			this.totalscore_renderer[2].material.mainTexture = this.best_score_texture[this.hundreds];
+			this.totalscore_renderer[3].material.mainTexture = this.best_score_texture[this.thousands];
 			this.totalscore_renderer[0].transform.localPosition = new UnityEngine.Vector3(2.743881f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[1].transform.localPosition = new UnityEngine.Vector3(1.354198f,-23.65994f,-50.3671f);
 			this.totalscore_renderer[2].transform.localPosition = new UnityEngine.Vector3(-0.001958847f,-23.65994f,-50.3671f);
