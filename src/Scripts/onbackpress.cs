@@ -54,10 +54,10 @@ public class onbackpress : MonoBehaviour {
             this.yes_no_come_back();
         }
         var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-        var ua = new RaycastHit();
-        if (Physics.Raycast(ray.origin, ray.direction, out ua)) {
+        var hit = new RaycastHit();
+        if (Physics.Raycast(ray.origin, ray.direction, out hit)) {
             if (Input.GetButtonDown("Fire1")) {
-                if (ua.collider.tag == "back") {
+                if (hit.collider.tag == "back") {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
@@ -73,7 +73,7 @@ public class onbackpress : MonoBehaviour {
                     }
                     Debug.Log("send");
                 }
-                if (ua.collider.tag == "replay") {
+                if (hit.collider.tag == "replay") {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
@@ -85,13 +85,13 @@ public class onbackpress : MonoBehaviour {
                     Shooter.levelNo = 1;
                     Debug.Log("send");
                 }
-                if (ua.collider.tag == "yes") {
+                if (hit.collider.tag == "yes") {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
                     this.yes_renderer.renderer.material.mainTexture = this.yes_texture[1];
                 }
-                if (ua.collider.tag == "no") {
+                if (hit.collider.tag == "no") {
                     if (this.is_sound_on) {
                         this.audio.PlayOneShot(this.Soundbtn);
                     }
@@ -99,7 +99,7 @@ public class onbackpress : MonoBehaviour {
                 }
             }
             if (Input.GetButtonUp("Fire1")) {
-                if (ua.collider.tag == "yes") {
+                if (hit.collider.tag == "yes") {
                     this.total_score = PlayerPrefs.GetInt("Total Score" + onbackpress.sceneno);
                     PlayerPrefs.SetInt("Total Score" + onbackpress.sceneno, this.total_score + score.scores);
                     this.total_score = PlayerPrefs.GetInt("Total Score" + onbackpress.sceneno);
@@ -114,7 +114,7 @@ public class onbackpress : MonoBehaviour {
                     PlayerPrefs.SetInt("paused", 0);
                     Application.LoadLevel("select scene");
                 }
-                if (ua.collider.tag == "no") {
+                if (hit.collider.tag == "no") {
                     PlayerPrefs.SetInt("paused", 0);
                     onbackpress.is_back_press = false;
                     this.is_nobtn_press = true;

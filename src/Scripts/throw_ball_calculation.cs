@@ -28,12 +28,12 @@ public class throw_ball_calculation : MonoBehaviour {
     public virtual void Update() {
         if (!onbackpress.is_back_press) {
             var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            var ua = new RaycastHit();
-            if (Physics.Raycast(ray.origin, ray.direction, out ua)) {
+            var hit = new RaycastHit();
+            if (Physics.Raycast(ray.origin, ray.direction, out hit)) {
                 if (throw_ball_calculation.islaunch_ball) {
                     this.timer += Time.deltaTime;
-                    var taphitting = ua.point.x;
-                    if (ua.collider.tag == "newball") {
+                    var taphitting = hit.point.x;
+                    if (hit.collider.tag == "newball") {
                         var tempPos = GameObject.Find("new_ball").transform.position;
                         tempPos.x = taphitting;
                         GameObject.Find("new_ball").transform.position = tempPos;
@@ -45,19 +45,19 @@ public class throw_ball_calculation : MonoBehaviour {
                     if (taphitting > this.hittingbb) {
                         GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, -this.rotationSpeed * Time.deltaTime));
                     }
-                    this.hittingbb = ua.point.x;
+                    this.hittingbb = hit.point.x;
                     Debug.Log("hittingbb" + this.hittingbb);
                 }
                 else {
                     this.set_speedandpower();
                     this.timer = 0;
                 }
-                if (Input.GetButtonDown("Fire1") && ua.collider.tag == "newball") {
+                if (Input.GetButtonDown("Fire1") && hit.collider.tag == "newball") {
                     throw_ball_calculation.click++;
                     throw_ball_calculation.islaunch_ball = true;
                 }
                 if (Input.GetButtonUp("Fire1")) {
-                    if (ua.collider.tag == "newball" || ua.collider.tag == "ball_stand") {
+                    if (hit.collider.tag == "newball" || hit.collider.tag == "ball_stand") {
                         throw_ball_calculation.islaunch_ball = false;
                     }
                 }

@@ -31,7 +31,7 @@ public class selectscene : MonoBehaviour {
 	public static int   selected_scene_index;
 	
 	
-	float variable_andle;
+	float touch_start_x;
 	bool  is_touchonscreen;
 	bool can_be_moved;
 	public GameObject PointerObject;
@@ -51,7 +51,7 @@ public class selectscene : MonoBehaviour {
 
 	int total_score;
 	int sceneno;
-	public int scorrrr;
+	public int next_scene_no;
 	
 	public  void Start (){
 		 Time.timeScale = 1;
@@ -91,7 +91,7 @@ public class selectscene : MonoBehaviour {
         {
         can_be_moved = false;
         is_touchonscreen = true;
-        variable_andle=hit.point.x;
+        touch_start_x=hit.point.x;
         			if(hit.collider.tag=="left")
 					{
 						if(finish_first)
@@ -142,7 +142,7 @@ public class selectscene : MonoBehaviour {
         }
         if(is_touchonscreen)
 		{
-			if(variable_andle-hit.point.x>5 || variable_andle-hit.point.x<-5)
+			if(touch_start_x-hit.point.x>5 || touch_start_x-hit.point.x<-5)
 			{
 				can_be_moved = true;		
 			}
@@ -332,8 +332,8 @@ public void check_lockand_unlock_scene(int objsceneno, int obtotal_score)
 		
 		if(obtotal_score>=Score_get_for_next_scene[current_scene_index])
 					{
-						scorrrr=objsceneno+1;
-						PlayerPrefs.SetInt("unlockscene"+scorrrr,1);
+						next_scene_no=objsceneno+1;
+						PlayerPrefs.SetInt("unlockscene"+next_scene_no,1);
 					}	
 					
 					if(PlayerPrefs.GetInt("unlockscene"+objsceneno)==1)
